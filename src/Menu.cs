@@ -30,6 +30,8 @@ public class Menu : MScene {
         SettingsBtn = getButton("SettingsBtn");
         PlayBtn = getButton("PlayBtn");
         Title = getLabel("Title");
+        MoreBtn = getButton("MoreBtn");
+        moreGamesLabel = getLabel("moreGamesLabel");
         if (SettingsBtn != null) {
             SettingsBtn.onClick = delegate(MButton a) {
                 getSound("UpSnd").play();
