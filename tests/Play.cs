@@ -16,6 +16,7 @@ static class Play {
         CultureInfo.CurrentUICulture = new CultureInfo(culture);
         Engine.Reset();
         PlayerPrefs.DeleteAll();
+        MApplication.instance.profile = new BaseProfile();
         MSound.volume = MMusic.volume = 1;
         Engine.loader = Scenes.Build;
         Application.LoadLevel(scene);
