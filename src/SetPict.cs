@@ -51,13 +51,13 @@ public class SetPict : MonoBehaviour {
 			UnitsEnemyPict[allUnitThey].sprite = Resources.Load<Sprite>("img/dummy");
 		}
 
-		if(allUnitUs == 0)
+		if(name == "UnitUs" && allUnitUs == 0)
 		{
 			Invoke("lose", 1f);
 		}
 
 		// If both sides reach zero, only lose is scheduled.
-		if(allUnitThey == 0 && allUnitUs != 0)
+		if(name == "UnitThey" && allUnitThey == 0 && allUnitUs != 0)
 		{
 			Invoke("win", 1f);
 		}
