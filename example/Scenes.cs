@@ -31,6 +31,7 @@ public static class Scenes {
                 line += " " + sprite.sprite.name;
                 if (sprite.sprite.rect.width != sprite.sprite.texture.width) line += " " + Math.Round(sprite.sprite.rect.width) + "/" + sprite.sprite.texture.width;
             }
+            if (o.GetComponent<MSlider>() != null) line += " value " + o.GetComponent<MSlider>().value;
             if (sprite != null && sprite.color.a < 1) line += " alpha " + sprite.color.a;
             if (sprite != null && sprite.color.r == Color.gray.r) line += " grey";
             Console.WriteLine(line);
