@@ -58,7 +58,6 @@ public class GameObject : Object {
     public string tag = "Untagged";
     public Transform transform;
     internal readonly List<Component> components = new List<Component>();
-    internal bool destroyed;
     private bool self = true;
 
     public GameObject() : this("New Game Object") { }
