@@ -10,10 +10,11 @@ public class BonusConroller : MonoBehaviour {
 		// load.
 		clubNum = ChangeClub.clubNum;
 		print ("clubNum = " + clubNum);
-		// Until the club has a recorded fight, every start sets each unit's bonus back to 15.
+		// Until the club has a recorded fight, every start sets each unit's bonus back to 15, less
+		// the points already spent on its stats.
 		if(MApplication.instance.profile.GetFightCount (clubNum) == 0) {
 			for (int i = 0; i < 7; i++) {
-					MApplication.instance.profile.SetBonus(clubNum, i, 15);
+					MApplication.instance.profile.SetBonus(clubNum, i, 15 - MApplication.instance.profile.GetHealth(clubNum, i) - MApplication.instance.profile.GetAttack(clubNum, i) - MApplication.instance.profile.GetDefence(clubNum, i));
 				}		
 		}
 	}

@@ -35,6 +35,9 @@ public class ClubTests {
         Assert.Equal("1", Play.Text("LabelAtk"));
         Assert.Equal("14", Play.Text("LabelBonus"));
         Assert.Equal(1, Play.profile.GetAttack(0, 0));
+        Engine.Click("btn_club_ico");
+        Engine.Click("ClubIcon");
+        Assert.Equal("14", Play.Text("LabelBonus"));
         Engine.Click("arrow_right");
         Assert.Equal("Bones", Play.Text("Nickname"));
         Assert.Equal("0", Play.Text("LabelAtk"));
