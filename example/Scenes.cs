@@ -44,6 +44,7 @@ public static class Scenes {
         Button("SettingsBtn", root);
         Button("PlayBtn", root);
         Button("MoreBtn", root);
+        Label("moreGamesLabel", root).text = "More games";
         Label("Title", root);
         GameObject logo = Make("Logo", root, typeof(SpriteRenderer));
         logo.renderer.enabled = false;

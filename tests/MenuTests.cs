@@ -6,6 +6,7 @@ public class MenuTests {
     public void MenuShowsTheTitleOpensSettingsAndMoreGamesAndQuitsOnBack() {
         Play.Start("Menu");
         Assert.Equal("Fans Fight", Play.Text("Title"));
+        Assert.Equal(1, GameObject.Find("moreGamesLabel").renderer.sortingOrder);
         Assert.True(Engine.Click("MoreBtn"));
         Assert.NotNull(GameObject.Find("moreGames(Clone)"));
         Engine.Back();
