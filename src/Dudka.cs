@@ -21,7 +21,8 @@ public class Dudka : MonoBehaviour {
 		int rand = Random.Range (0, 3);
 		GameObject.Find ("sndDooo"+rand).GetComponent<MSound>().play ();
 		berserk = true;
-		// Berserk ends 3 seconds after the press, whether or not the button is still held.
+		// Berserk ends 3 seconds after the latest press, whether or not the button is still held.
+		CancelInvoke("isBerserk");
 		Invoke("isBerserk", 3f);
 
 	}

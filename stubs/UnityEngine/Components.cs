@@ -39,6 +39,8 @@ public class MonoBehaviour : Behaviour {
     public static void print(object message) { Debug.Log(message); }
 
     public void Invoke(string methodName, float time) { Engine.Invoke(this, methodName, time); }
+
+    public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
 }
 
 public class Transform : Component {
