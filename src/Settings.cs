@@ -17,9 +17,9 @@ public class Settings : MScene {
         MSlider mslider = getSlider("MusicSlider");
         MSlider sslider = getSlider("SoundSlider");
 
-        // Buttons start dimmed only when a volume is exactly 0.
-        sbtn.alpha = MSound.volume == 0.0f ? 0.5f : 1.0f;
-        mbtn.alpha = MMusic.volume == 0.0f ? 0.5f : 1.0f;
+        // Buttons start dimmed when a volume is 0 or the muted value.
+        sbtn.alpha = MSound.volume == 0.0f || MSound.volume == 0.000000000001f ? 0.5f : 1.0f;
+        mbtn.alpha = MMusic.volume == 0.0f || MMusic.volume == 0.000000000001f ? 0.5f : 1.0f;
 
         mslider.value = MMusic.volume;
         sslider.value = MSound.volume;
