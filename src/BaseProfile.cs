@@ -15,31 +15,31 @@ public class BaseProfile {
 	private string[] vinCount;
 	private string[] sep;
 	/// <summary>
-	/// MAX1 is clubs * units (7 * 7 = 49) slots for per-unit stats. MAX2 is clubs * clubVS (7 * 6 =
-	/// 42) slots for wins against each other team.
+	/// unitSlots is clubs * units (7 * 7 = 49) slots for per-unit stats. winSlots is clubs * clubVS
+	/// (7 * 6 = 42) slots for wins against each other team.
 	/// </summary>
-	int  MAX1 = 49;
-	int MAX2 = 42;
+	int unitSlots = 49;
+	int winSlots = 42;
 	int clubs = 7;
 	int units = 7;
 	int clubVS = 6;
 
 	public BaseProfile() {
-		bonus = new string[MAX1];
-		health = new string[MAX1];
-		attack = new string[MAX1];
-		defence = new string[MAX1];
+		bonus = new string[unitSlots];
+		health = new string[unitSlots];
+		attack = new string[unitSlots];
+		defence = new string[unitSlots];
 		fightCount = new string[clubs];
-		vinCount = new string[MAX2];
+		vinCount = new string[winSlots];
 		sep = new string[] {";"};
 
-		for (int i = 0; i < MAX1; i++) {
+		for (int i = 0; i < unitSlots; i++) {
 			bonus[i] = "0";
 			health[i] = "0";
 			attack[i] = "0";
 			defence[i] = "0";
 		}
-		for(int i =0; i < MAX2; i++){
+		for(int i =0; i < winSlots; i++){
 			vinCount[i] = "0";
 		}
 		for(int i =0; i < clubs; i++){
@@ -111,14 +111,14 @@ public class BaseProfile {
 			bonus = PlayerPrefs.GetString("bonusArray").Split(sep, System.StringSplitOptions.None);
 		}
 		// One row of 7 units per team. For example, club 2 and unit 3 give 2 * 7 + 3 = 17.
-		return int.Parse(bonus[club * clubs + unit]);
+		return int.Parse(bonus[club * units + unit]);
 	}
 	public void SetBonus(int club, int unit, int value){
 		if (!PlayerPrefs.HasKey("bonusArray")) {
 			PlayerPrefs.SetString("bonusArray", string.Join(";", bonus));
 		}
 		bonus = PlayerPrefs.GetString("bonusArray").Split(sep, System.StringSplitOptions.None);
-		bonus[club * clubs + unit] = value.ToString();
+		bonus[club * units + unit] = value.ToString();
 		PlayerPrefs.SetString("bonusArray", string.Join(";", bonus));
 		save();
 	}
@@ -130,14 +130,14 @@ public class BaseProfile {
 		else{
 			health = PlayerPrefs.GetString("healthArray").Split(sep, System.StringSplitOptions.None);
 		}
-		return int.Parse(health[club * clubs + unit]);
+		return int.Parse(health[club * units + unit]);
 	}
 	public void SetHealth(int club, int unit, int value){
 		if (!PlayerPrefs.HasKey("healthArray")) {
 			PlayerPrefs.SetString("healthArray", string.Join(";", health));
 		}
 		health = PlayerPrefs.GetString("healthArray").Split(sep, System.StringSplitOptions.None);
-		health[club * clubs + unit] = value.ToString();
+		health[club * units + unit] = value.ToString();
 		PlayerPrefs.SetString("healthArray", string.Join(";", health));
 		save();
 	}
@@ -149,14 +149,14 @@ public class BaseProfile {
 		else{
 			attack = PlayerPrefs.GetString("attackArray").Split(sep, System.StringSplitOptions.None);
 		}
-		return int.Parse(attack[club * clubs + unit]);
+		return int.Parse(attack[club * units + unit]);
 	}
 	public void SetAttack(int club, int unit, int value){
 		if (!PlayerPrefs.HasKey("attackArray")) {
 			PlayerPrefs.SetString("attackArray", string.Join(";", attack));
 		}
 		attack = PlayerPrefs.GetString("attackArray").Split(sep, System.StringSplitOptions.None);
-		attack[club * clubs + unit] = value.ToString();
+		attack[club * units + unit] = value.ToString();
 		PlayerPrefs.SetString("attackArray", string.Join(";", attack));
 		save();
 	}
@@ -168,14 +168,14 @@ public class BaseProfile {
 		else{
 			defence = PlayerPrefs.GetString("defenceArray").Split(sep, System.StringSplitOptions.None);
 		}
-		return int.Parse(defence[club * clubs + unit]);
+		return int.Parse(defence[club * units + unit]);
 	}
 	public void SetDefence(int club, int unit, int value){
 		if (!PlayerPrefs.HasKey("defenceArray")) {
 			PlayerPrefs.SetString("defenceArray", string.Join(";", defence));
 		}
 		defence = PlayerPrefs.GetString("defenceArray").Split(sep, System.StringSplitOptions.None);
-		defence[club * clubs + unit] = value.ToString();
+		defence[club * units + unit] = value.ToString();
 		PlayerPrefs.SetString("defenceArray", string.Join(";", defence));
 		save();
 	}
