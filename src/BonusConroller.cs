@@ -33,7 +33,7 @@ public class BonusConroller : MonoBehaviour {
 		GameObject.Find ("LabelDef").GetComponent<TextMesh> ().text = defence.ToString ();
 		GameObject.Find ("LabelAtk").GetComponent<TextMesh> ().text = attack.ToString ();
 
-		PaintingButtons.PaintgButtons (clubNum, unitNum);
+		PaintingButtons.PaintButtons (clubNum, unitNum);
 	}
 
 	/// <summary>

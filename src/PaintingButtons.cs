@@ -13,7 +13,7 @@ public class PaintingButtons : MonoBehaviour {
 	/// Each stat is tested twice with opposite conditions, so every button is set on each call,
 	/// whatever state it had before.
 	/// </summary>
-	public static void PaintgButtons(int clubNum, int unitNum){
+	public static void PaintButtons(int clubNum, int unitNum){
 		// All three add buttons depend on the unit's bonus alone: with none left to spend, none
 		// can be pressed.
 		if (MApplication.instance.profile.GetBonus (clubNum, unitNum) == 0)
