@@ -20,7 +20,7 @@ public class UnitController : MonoBehaviour {
 	private int attackThey;
 
 	public int clubNum;
-	private int attakBrsK;
+	private int attackBerserk;
 	private int attackStat;
 
 	public ProgressBar progressBar;
@@ -38,7 +38,7 @@ public class UnitController : MonoBehaviour {
 		if (gameObject.name == "UnitUs") {
 			attackStat = attackUs;
 			// Horn bonus: attack is 5 higher while Dudka.berserk is set.
-			attakBrsK = attackUs + 5;
+			attackBerserk = attackUs + 5;
 		}
 		if (gameObject.name == "UnitThey") {
 			vinSum = 0;
@@ -93,7 +93,7 @@ public class UnitController : MonoBehaviour {
 
 		if (Dudka.berserk && gameObject.name == "UnitUs") 
 		{
-			attackUs = attakBrsK;
+			attackUs = attackBerserk;
 		}
 		else 
 		{
