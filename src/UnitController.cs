@@ -78,7 +78,7 @@ public class UnitController : MonoBehaviour {
 		target = new Vector3 (0f, 0f, 0f);
 		Vector3 movement = target - gameObject.transform.position;
 		// Speed is divided by mass, so a heavier body moves toward the centre more slowly.
-		velocity = (Vector2)(movement.normalized * (speed / rigidbody2D.mass));
+		velocity = movement.normalized * (speed / rigidbody2D.mass);
 		gameObject.rigidbody2D.velocity = velocity;
 	}
 	

@@ -19,7 +19,7 @@ public class UnitController2 : MonoBehaviour {
     void SetVelocity() {
         target = new Vector3(0f, 0f, 0f);
         Vector3 movement = target - gameObject.transform.position;
-        velocity = (Vector2)(movement.normalized * (speed / rigidbody2D.mass));
+        velocity = movement.normalized * (speed / rigidbody2D.mass);
         gameObject.rigidbody2D.velocity = velocity;
     }
 
