@@ -22,8 +22,8 @@ public class Dudka : MonoBehaviour {
 		GameObject.Find ("sndDooo"+rand).GetComponent<MSound>().play ();
 		berserk = true;
 		// Berserk ends 3 seconds after the latest press, whether or not the button is still held.
-		CancelInvoke("isBerserk");
-		Invoke("isBerserk", 3f);
+		CancelInvoke("endBerserk");
+		Invoke("endBerserk", 3f);
 
 	}
 
@@ -32,7 +32,7 @@ public class Dudka : MonoBehaviour {
 		dooo = false;
 	}
 
-	void isBerserk()
+	void endBerserk()
 	{
 		berserk = false;
 	}
