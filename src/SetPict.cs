@@ -82,9 +82,9 @@ public class SetPict : MonoBehaviour {
 		GameObject.Find("sndWin").GetComponent<MSound>().play();
 		ClubOut.clubNameIsOut = clubNameEnemy;
 		// The fight count rises on both win and lose.
-		int getFightCount = MApplication.instance.profile.GetFightCount (clubNum);
-		getFightCount++;
-		MApplication.instance.profile.SetFightCount(clubNum, getFightCount);
+		int fightCount = MApplication.instance.profile.GetFightCount (clubNum);
+		fightCount++;
+		MApplication.instance.profile.SetFightCount(clubNum, fightCount);
 		// clubVSNum indexes rivals with the player's club removed, matching how ChooseVSClub reads
 		// wins.
 		MApplication.instance.profile.SetVinCount(clubNum, clubVSNum, 1);
@@ -100,9 +100,9 @@ public class SetPict : MonoBehaviour {
 	//функция проигрыша юзера
 	void lose()
 	{
-		int getFightCount = MApplication.instance.profile.GetFightCount (clubNum);
-		getFightCount++;
-		MApplication.instance.profile.SetFightCount(clubNum, getFightCount);
+		int fightCount = MApplication.instance.profile.GetFightCount (clubNum);
+		fightCount++;
+		MApplication.instance.profile.SetFightCount(clubNum, fightCount);
 		Camera.main.GetComponent<Game>().Complete(false, 0);
 		GameObject.Find("sndLose").GetComponent<MSound>().play();
 	}
