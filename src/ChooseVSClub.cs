@@ -51,8 +51,6 @@ public class ChooseVSClub : MonoBehaviour {
 			}
 
 		}
-
-		return;
 	}
 	
 	// Update is called once per frame
